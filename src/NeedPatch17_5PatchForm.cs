@@ -39,11 +39,13 @@ namespace UpdateForPS17_6 {
             this.DialogResult = System.Windows.Forms.DialogResult.Yes;
         }
 
+        internal const String languageKey = @"SOFTWARE\Avid\Studio 2\Install";
+
         private void ChangeLanguage() {
 
             // When this key is absent, OpenSubKey returns null and GetValue throws; the Load
             // handler catches that, so the English designer text stays on screen.
-            using (RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Avid\Studio 2\Install")) {
+            using (RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(languageKey)) {
                 Object objLang = key.GetValue("Language ID");
                 // Only a DWORD value comes back as int; a string value or a missing value goes to
                 // the throw below.
