@@ -73,7 +73,7 @@ namespace UpdateForPS17_6.Tests {
         [Fact]
         public void NextOpensTheDownloadAndAnswersYes() {
             String folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            String browser = Path.Combine(folder, "http:/downloads.example/SupportFiles/Patch_17_5_0.exe");
+            String browser = Path.Combine(folder, "https:/downloads.example/SupportFiles/Patch_17_5_0.exe");
             Directory.CreateDirectory(Path.GetDirectoryName(browser));
             File.WriteAllText(browser, "#!/bin/sh\ntouch opened\n");
             Process.Start(new ProcessStartInfo("chmod", "+x \"" + browser + "\"") { UseShellExecute = false }).WaitForExit();
