@@ -31,7 +31,6 @@ namespace UpdateForPS17_6 {
         string getURLLang = String.Empty;
         
         private void btn_next_Click(object sender, EventArgs e) {
-            new System.Diagnostics.Process();
             // Starting a URL hands it to the shell, which opens it in the default browser.
             System.Diagnostics.Process.Start("https://downloads.example/SupportFiles/Patch_17_5_0.exe");
             // For a dialog opened with ShowDialog, setting this closes it and returns Yes to the
